@@ -1,4 +1,6 @@
 namespace SYRIVO.Sdk.Session.ThirdPartyCallCapability{
+	using System.Xml.Serialization;
+
 	/// <summary>
 	/// Describes the status of a call
 	/// </summary>
@@ -7,16 +9,19 @@ namespace SYRIVO.Sdk.Session.ThirdPartyCallCapability{
 		/// <summary>
 		/// Call is still ringing on the caller's and callee's phone
 		/// </summary>
+		[XmlEnum(Name="CALL_INITIAL")]
 		CallInitial,
 		
 		/// <summary>
 		/// Callee has accepted the call
 		/// </summary>
+		[XmlEnum(Name="CALL_CONNECTED")]
 		CallConnected,
 
 		/// <summary>
 		/// Callee has hung up or an error has occured
 		/// </summary>
+		[XmlEnum(Name="CALL_TERMINATED")]
 		CallTerminated
 	}
 }

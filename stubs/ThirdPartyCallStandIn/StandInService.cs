@@ -18,8 +18,8 @@ namespace ThirdPartyCallStandIn{
 		class Call {
 			public DateTime StartTime = DateTime.Now;
 			public DateTime? EndTime;
-			public string CallStatus = "CallInitial";
-			public string CallTerminationCause = "CallNotTerminated";
+			public string CallStatus = "CALL_INITIAL";
+			public string CallTerminationCause = "CALL_NOT_TERMINATED";
 		}
 
 		readonly Dictionary<string, Call> calls = new Dictionary<string, Call>();
@@ -91,8 +91,8 @@ namespace ThirdPartyCallStandIn{
 					if (ended.EndTime == null) {
 						ended.EndTime = DateTime.Now;
 					}
-					ended.CallStatus = "CallTerminated";
-					ended.CallTerminationCause = "CallTerminatedByController";
+					ended.CallStatus = "CALL_TERMINATED";
+					ended.CallTerminationCause = "CALL_TERMINATED_BY_CONTROLLER";
 					return Element("status", "Success");
 				default:
 					throw new ArgumentException("Unknown operation: " + operation.LocalName);
