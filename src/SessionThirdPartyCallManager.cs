@@ -36,7 +36,7 @@ namespace SYRIVO.Sdk.Session.ThirdPartyCallCapability{
             // The status string returned by the service is not checked or passed back; a failure
             // reaches the caller only as the exception that ExceptionResolver derives from the
             // SoapException.
-            string response = sessionThirdPartyCallService.endCall(callId);
+            sessionThirdPartyCallService.endCall(callId);
 		}
 		
 		/// <summary>
@@ -48,8 +48,7 @@ namespace SYRIVO.Sdk.Session.ThirdPartyCallCapability{
             ParameterValidation.Validate("callId", callId);
             // The record is returned exactly as deserialized, and GetCallInformation adds no check
             // of its own for an empty result.
-            CallInformation response = sessionThirdPartyCallService.getCallInformation(callId);
-			return response;
+            return sessionThirdPartyCallService.getCallInformation(callId);
 		}
 		
 		/// <summary>
